@@ -91,7 +91,7 @@ namespace Android.Gms.Vision {
 			/// </summary>
 			static IntPtr id_ctor_Landroid_content_Context_Lcom_google_android_gms_vision_Detector_;
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='CameraSource.Builder']/constructor[@name='CameraSource.Builder' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='com.google.android.gms.vision.Detector']]"
-			public Builder (global::Android.Content.Context context, global::Android.Gms.Vision.IDetector detector) 
+			public Builder (global::Android.Content.Context context, global::Android.Gms.Vision.Detector detector) 
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// The base call passes a zero handle, so a nonzero Handle here means a Java
@@ -479,6 +479,26 @@ namespace Android.Gms.Vision {
 				if (cb_onPictureTaken_arrayB == null)
 					cb_onPictureTaken_arrayB = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnPictureTaken_arrayB);
 				return cb_onPictureTaken_arrayB;
+			}
+
+			/// <summary>
+			/// Managed-to-Java direction: the bytes go to Java as a new array, and what the Java
+			/// callback leaves in it is copied back before the array's local reference is freed.
+			/// </summary>
+			public unsafe void OnPictureTaken (byte[] data)
+			{
+				if (id_onPictureTaken_arrayB == IntPtr.Zero)
+					id_onPictureTaken_arrayB = JNIEnv.GetMethodID (class_ref, "onPictureTaken", "([B)V");
+				IntPtr native_data = JNIEnv.NewArray (data);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_data);
+					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onPictureTaken_arrayB, __args);
+				} finally {
+					if (data != null)
+						JNIEnv.CopyArray (native_data, data);
+					JNIEnv.DeleteLocalRef (native_data);
+				}
 			}
 		}
 

@@ -157,6 +157,24 @@ namespace Android.Gms.Vision
 			__this.ReceiveFrame (frame);
 		}
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector']/method[@name='receiveFrame' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.vision.Frame']]"
+		[Register ("receiveFrame", "(Lcom/google/android/gms/vision/Frame;)V", "GetReceiveFrame_Lcom_google_android_gms_vision_Frame_Handler")]
+		public virtual unsafe void ReceiveFrame (global::Android.Gms.Vision.Frame frame)
+		{
+			if (id_receiveFrame_Lcom_google_android_gms_vision_Frame_ == IntPtr.Zero)
+				id_receiveFrame_Lcom_google_android_gms_vision_Frame_ = JNIEnv.GetMethodID (class_ref, "receiveFrame", "(Lcom/google/android/gms/vision/Frame;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (frame);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_receiveFrame_Lcom_google_android_gms_vision_Frame_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "receiveFrame", "(Lcom/google/android/gms/vision/Frame;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_release;
 		static IntPtr id_release;
 		#pragma warning disable 0169
@@ -208,6 +226,24 @@ namespace Android.Gms.Vision
 			return __this.SetFocus (id);
 		}
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector']/method[@name='setFocus' and count(parameter)=1 and parameter[1][@type='int']]"
+		[Register ("setFocus", "(I)Z", "GetSetFocus_IHandler")]
+		public virtual unsafe bool SetFocus (int id)
+		{
+			if (id_setFocus_I == IntPtr.Zero)
+				id_setFocus_I = JNIEnv.GetMethodID (class_ref, "setFocus", "(I)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (id);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_setFocus_I, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFocus", "(I)Z"), __args);
+			} finally {
+			}
+		}
+
 		
 		static Delegate cb_setProcessor_Lcom_google_android_gms_vision_Detector_Processor_;
 		static IntPtr id_setProcessor_Lcom_google_android_gms_vision_Detector_Processor_;
@@ -227,6 +263,24 @@ namespace Android.Gms.Vision
 			// reference stays with the caller.
 			var processor = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Detector.IProcessor> (native_processor, JniHandleOwnership.DoNotTransfer);
 			__this.SetProcessor (processor);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector']/method[@name='setProcessor' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.vision.Detector.Processor&lt;T&gt;']]"
+		[Register ("setProcessor", "(Lcom/google/android/gms/vision/Detector$Processor;)V", "GetSetProcessor_Lcom_google_android_gms_vision_Detector_Processor_Handler")]
+		public virtual unsafe void SetProcessor (global::Android.Gms.Vision.Detector.IProcessor processor)
+		{
+			if (id_setProcessor_Lcom_google_android_gms_vision_Detector_Processor_ == IntPtr.Zero)
+				id_setProcessor_Lcom_google_android_gms_vision_Detector_Processor_ = JNIEnv.GetMethodID (class_ref, "setProcessor", "(Lcom/google/android/gms/vision/Detector$Processor;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (processor);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setProcessor_Lcom_google_android_gms_vision_Detector_Processor_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProcessor", "(Lcom/google/android/gms/vision/Detector$Processor;)V"), __args);
+			} finally {
+			}
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector']/interface[@name='Detector.Detections']"
@@ -254,6 +308,38 @@ namespace Android.Gms.Vision
 			protected Detections (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			static IntPtr id_ctor_Landroid_util_SparseArray_Lcom_google_android_gms_vision_Frame_Metadata_Z;
+			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector.Detections']/constructor[@name='Detector.Detections' and count(parameter)=3 and parameter[1][@type='android.util.SparseArray&lt;T&gt;'] and parameter[2][@type='com.google.android.gms.vision.Frame.Metadata'] and parameter[3][@type='boolean']]"
+			[Register (".ctor", "(Landroid/util/SparseArray;Lcom/google/android/gms/vision/Frame$Metadata;Z)V", "")]
+			public unsafe Detections (global::Android.Util.SparseArray detectedItems, global::Android.Gms.Vision.Frame.Metadata frameMetadata, bool detectorIsOperational)
+				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			{
+				if (Handle != IntPtr.Zero)
+					return;
+
+				try {
+					JValue* __args = stackalloc JValue [3];
+					__args [0] = new JValue (detectedItems);
+					__args [1] = new JValue (frameMetadata);
+					__args [2] = new JValue (detectorIsOperational);
+					// Same rule as Detector's constructor: a managed subclass gets its own
+					// generated Java class.
+					if (GetType () != typeof (Detections)) {
+						SetHandle (
+								JNIEnv.StartCreateInstance (GetType (), "(Landroid/util/SparseArray;Lcom/google/android/gms/vision/Frame$Metadata;Z)V", __args),
+								JniHandleOwnership.TransferLocalRef);
+						JNIEnv.FinishCreateInstance (Handle, "(Landroid/util/SparseArray;Lcom/google/android/gms/vision/Frame$Metadata;Z)V", __args);
+						return;
+					}
+
+					if (id_ctor_Landroid_util_SparseArray_Lcom_google_android_gms_vision_Frame_Metadata_Z == IntPtr.Zero)
+						id_ctor_Landroid_util_SparseArray_Lcom_google_android_gms_vision_Frame_Metadata_Z = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/util/SparseArray;Lcom/google/android/gms/vision/Frame$Metadata;Z)V");
+					SetHandle (
+							JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_util_SparseArray_Lcom_google_android_gms_vision_Frame_Metadata_Z, __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_util_SparseArray_Lcom_google_android_gms_vision_Frame_Metadata_Z, __args);
+				} finally {
+				}
+			}
 
 			static Delegate cb_getDetectedItems;
 			static IntPtr id_getDetectedItems;
@@ -457,6 +543,15 @@ namespace Android.Gms.Vision
 			/// implementing class cannot be reused for another.
 			/// </summary>
 			IntPtr id_receiveDetections_Lcom_google_android_gms_vision_Detector_Detections_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector.Processor']/method[@name='receiveDetections' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.vision.Detector.Detections']]"
+			public unsafe void ReceiveDetections (global::Android.Gms.Vision.Detector.Detections detections)
+			{
+				if (id_receiveDetections_Lcom_google_android_gms_vision_Detector_Detections_ == IntPtr.Zero)
+					id_receiveDetections_Lcom_google_android_gms_vision_Detector_Detections_ = JNIEnv.GetMethodID (class_ref, "receiveDetections", "(Lcom/google/android/gms/vision/Detector$Detections;)V");
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (detections);
+				JNIEnv.CallVoidMethod (Handle, id_receiveDetections_Lcom_google_android_gms_vision_Detector_Detections_, __args);
+			}
 
 			static Delegate cb_release;
 			#pragma warning disable 0169
@@ -511,6 +606,21 @@ namespace Android.Gms.Vision
 		/// </summary>
 		public DetectorInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
 		{
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector']/method[@name='detect' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.vision.Frame']]"
+		[Register ("detect", "(Lcom/google/android/gms/vision/Frame;)Landroid/util/SparseArray;", "GetDetect_Lcom_google_android_gms_vision_Frame_Handler")]
+		public override unsafe global::Android.Util.SparseArray Detect (global::Android.Gms.Vision.Frame frame)
+		{
+			if (id_detect_Lcom_google_android_gms_vision_Frame_ == IntPtr.Zero)
+				id_detect_Lcom_google_android_gms_vision_Frame_ = JNIEnv.GetMethodID (class_ref, "detect", "(Lcom/google/android/gms/vision/Frame;)Landroid/util/SparseArray;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (frame);
+				// An invoker wraps a Java detector, so the call is always virtual.
+				return global::Java.Lang.Object.GetObject<global::Android.Util.SparseArray> (JNIEnv.CallObjectMethod  (Handle, id_detect_Lcom_google_android_gms_vision_Frame_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
 		}
 
 	}

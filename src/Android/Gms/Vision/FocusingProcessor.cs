@@ -27,6 +27,38 @@ namespace Android.Gms.Vision {
 		protected FocusingProcessor (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		static IntPtr id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='FocusingProcessor']/constructor[@name='FocusingProcessor' and count(parameter)=2 and parameter[1][@type='com.google.android.gms.vision.Detector&lt;T&gt;'] and parameter[2][@type='com.google.android.gms.vision.Tracker&lt;T&gt;']]"
+		[Register (".ctor", "(Lcom/google/android/gms/vision/Detector;Lcom/google/android/gms/vision/Tracker;)V", "")]
+		public unsafe FocusingProcessor (global::Android.Gms.Vision.Detector detector, global::Android.Gms.Vision.Tracker tracker)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (detector);
+				__args [1] = new JValue (tracker);
+
+				// A .NET subclass gets an instance of the Java class generated for it, so Java's
+				// calls reach its overrides.
+				if (GetType () != typeof (FocusingProcessor)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "(Lcom/google/android/gms/vision/Detector;Lcom/google/android/gms/vision/Tracker;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Lcom/google/android/gms/vision/Detector;Lcom/google/android/gms/vision/Tracker;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_ == IntPtr.Zero)
+					id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/google/android/gms/vision/Detector;Lcom/google/android/gms/vision/Tracker;)V");
+				SetHandle (
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_, __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_receiveDetections_Lcom_google_android_gms_vision_Detector_Detections_;
 		static IntPtr id_receiveDetections_Lcom_google_android_gms_vision_Detector_Detections_;
@@ -47,6 +79,21 @@ namespace Android.Gms.Vision {
 			global::Android.Gms.Vision.FocusingProcessor __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.FocusingProcessor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.Gms.Vision.Detector.Detections detections = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Detector.Detections> (native_detections, JniHandleOwnership.DoNotTransfer);
 			__this.ReceiveDetections (detections);
+		}
+
+		[Register ("receiveDetections", "(Lcom/google/android/gms/vision/Detector$Detections;)V", "GetReceiveDetections_Lcom_google_android_gms_vision_Detector_Detections_Handler")]
+		public virtual unsafe void ReceiveDetections (global::Android.Gms.Vision.Detector.Detections detections)
+		{
+			if (id_receiveDetections_Lcom_google_android_gms_vision_Detector_Detections_ == IntPtr.Zero)
+				id_receiveDetections_Lcom_google_android_gms_vision_Detector_Detections_ = JNIEnv.GetMethodID (class_ref, "receiveDetections", "(Lcom/google/android/gms/vision/Detector$Detections;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (detections);
+			// Same rule as Release: a managed subclass reaches the Java implementation
+			// non-virtually, so an override calling base does not come back to itself.
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_receiveDetections_Lcom_google_android_gms_vision_Detector_Detections_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "receiveDetections", "(Lcom/google/android/gms/vision/Detector$Detections;)V"), __args);
 		}
 #pragma warning restore 0169
 
@@ -121,5 +168,17 @@ namespace Android.Gms.Vision {
 		}
 
 		static IntPtr id_selectFocus_Lcom_google_android_gms_vision_Detector_Detections_;
+
+		[Register ("selectFocus", "(Lcom/google/android/gms/vision/Detector$Detections;)I", "GetSelectFocus_Lcom_google_android_gms_vision_Detector_Detections_Handler")]
+		public override unsafe int SelectFocus (global::Android.Gms.Vision.Detector.Detections detections)
+		{
+			if (id_selectFocus_Lcom_google_android_gms_vision_Detector_Detections_ == IntPtr.Zero)
+				id_selectFocus_Lcom_google_android_gms_vision_Detector_Detections_ = JNIEnv.GetMethodID (class_ref, "selectFocus", "(Lcom/google/android/gms/vision/Detector$Detections;)I");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (detections);
+			// The invoker wraps a Java processor, so the call is virtual and reaches its own
+			// selectFocus.
+			return JNIEnv.CallIntMethod (Handle, id_selectFocus_Lcom_google_android_gms_vision_Detector_Detections_, __args);
+		}
 	}
 }

@@ -68,5 +68,28 @@ namespace Android.Gms.Vision.Faces {
 		static IntPtr id_getType;
 
 		static IntPtr id_ctor_Landroid_graphics_PointF_I;
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.android.gms.vision.face']/class[@name='Landmark']/constructor[@name='Landmark' and count(parameter)=2]"
+		[Register (".ctor", "(Landroid/graphics/PointF;I)V", "")]
+		public unsafe Landmark (global::Android.Graphics.PointF position, global::Android.Gms.Vision.Faces.LandmarkType type)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (position);
+				__args [1] = new JValue ((int) type);
+
+				if (id_ctor_Landroid_graphics_PointF_I == IntPtr.Zero)
+					id_ctor_Landroid_graphics_PointF_I = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/graphics/PointF;I)V");
+				SetHandle (
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_graphics_PointF_I, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_graphics_PointF_I, __args);
+			} finally {
+			}
+		}
 	}
 }

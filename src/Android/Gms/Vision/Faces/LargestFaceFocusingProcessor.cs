@@ -41,6 +41,39 @@ namespace Android.Gms.Vision.Faces {
 		}
 
 		static IntPtr id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.android.gms.vision.face']/class[@name='LargestFaceFocusingProcessor']/constructor[@name='LargestFaceFocusingProcessor' and count(parameter)=2 and parameter[1][@type='com.google.android.gms.vision.Detector&lt;T&gt;'] and parameter[2][@type='com.google.android.gms.vision.Tracker&lt;T&gt;']]"
+		[Register (".ctor", "(Lcom/google/android/gms/vision/Detector;Lcom/google/android/gms/vision/Tracker;)V", "")]
+		public unsafe LargestFaceFocusingProcessor (global::Android.Gms.Vision.Detector detector, global::Android.Gms.Vision.Tracker tracker)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (detector);
+				__args [1] = new JValue (tracker);
+
+				// A .NET subclass gets an instance of the Java class generated for it, so Java's
+				// calls reach its overrides.
+				if (GetType () != typeof (LargestFaceFocusingProcessor)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "(Lcom/google/android/gms/vision/Detector;Lcom/google/android/gms/vision/Tracker;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Lcom/google/android/gms/vision/Detector;Lcom/google/android/gms/vision/Tracker;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_ == IntPtr.Zero)
+					id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/google/android/gms/vision/Detector;Lcom/google/android/gms/vision/Tracker;)V");
+				SetHandle (
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_, __args);
+			} finally {
+			}
+		}
+
 		#pragma warning disable 0169
 		/// <summary>
 		/// Builds the delegate on first request and returns the cached one after that.
@@ -67,6 +100,26 @@ namespace Android.Gms.Vision.Faces {
 		#pragma warning restore 0169
 
 		static IntPtr id_selectFocus_Lcom_google_android_gms_vision_Detector_Detections_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision.face']/class[@name='LargestFaceFocusingProcessor']/method[@name='selectFocus' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.vision.Detector.Detections&lt;com.google.android.gms.vision.face.Face&gt;']]"
+		[Register ("selectFocus", "(Lcom/google/android/gms/vision/Detector$Detections;)I", "GetSelectFocus_Lcom_google_android_gms_vision_Detector_Detections_Handler")]
+		public override unsafe int SelectFocus (global::Android.Gms.Vision.Detector.Detections detections)
+		{
+			if (id_selectFocus_Lcom_google_android_gms_vision_Detector_Detections_ == IntPtr.Zero)
+				id_selectFocus_Lcom_google_android_gms_vision_Detector_Detections_ = JNIEnv.GetMethodID (class_ref, "selectFocus", "(Lcom/google/android/gms/vision/Detector$Detections;)I");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (detections);
+
+				// A virtual call for the exact type; a .NET subclass calls the Java selectFocus
+				// non-virtually, so its override can call base without recursing.
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallIntMethod  (Handle, id_selectFocus_Lcom_google_android_gms_vision_Detector_Detections_, __args);
+				else
+					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "selectFocus", "(Lcom/google/android/gms/vision/Detector$Detections;)I"), __args);
+			} finally {
+			}
+		}
+
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.google.android.gms.vision.face']/class[@name='LargestFaceFocusingProcessor.Builder']"
 		[global::Android.Runtime.Register ("com/google/android/gms/vision/face/LargestFaceFocusingProcessor$Builder", DoNotGenerateAcw=true)]
 		public partial class Builder : global::Java.Lang.Object {
@@ -105,6 +158,39 @@ namespace Android.Gms.Vision.Faces {
 			}
 
 			static IntPtr id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_;
+			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.android.gms.vision.face']/class[@name='LargestFaceFocusingProcessor.Builder']/constructor[@name='LargestFaceFocusingProcessor.Builder' and count(parameter)=2 and parameter[1][@type='com.google.android.gms.vision.Detector&lt;T&gt;'] and parameter[2][@type='com.google.android.gms.vision.Tracker&lt;T&gt;']]"
+			[Register (".ctor", "(Lcom/google/android/gms/vision/Detector;Lcom/google/android/gms/vision/Tracker;)V", "")]
+			public unsafe Builder (global::Android.Gms.Vision.Detector detector, global::Android.Gms.Vision.Tracker tracker)
+				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			{
+				if (Handle != IntPtr.Zero)
+					return;
+
+				try {
+					JValue* __args = stackalloc JValue [2];
+					__args [0] = new JValue (detector);
+					__args [1] = new JValue (tracker);
+
+					// A .NET subclass gets an instance of the Java class generated for it, so Java's
+					// calls reach its overrides.
+					if (GetType () != typeof (Builder)) {
+						SetHandle (
+								JNIEnv.StartCreateInstance (GetType (), "(Lcom/google/android/gms/vision/Detector;Lcom/google/android/gms/vision/Tracker;)V", __args),
+								JniHandleOwnership.TransferLocalRef);
+						JNIEnv.FinishCreateInstance (Handle, "(Lcom/google/android/gms/vision/Detector;Lcom/google/android/gms/vision/Tracker;)V", __args);
+						return;
+					}
+
+					if (id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_ == IntPtr.Zero)
+						id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/google/android/gms/vision/Detector;Lcom/google/android/gms/vision/Tracker;)V");
+					SetHandle (
+							JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_, __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_google_android_gms_vision_Detector_Lcom_google_android_gms_vision_Tracker_, __args);
+				} finally {
+				}
+			}
+
 			#pragma warning disable 0169
 			static Delegate GetBuildHandler ()
 			{
@@ -165,6 +251,25 @@ namespace Android.Gms.Vision.Faces {
 
 			static IntPtr id_setMaxGapFrames_I;
 			static Delegate cb_setMaxGapFrames_I;
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision.face']/class[@name='LargestFaceFocusingProcessor.Builder']/method[@name='setMaxGapFrames' and count(parameter)=1 and parameter[1][@type='int']]"
+			[Register ("setMaxGapFrames", "(I)Lcom/google/android/gms/vision/face/LargestFaceFocusingProcessor$Builder;", "GetSetMaxGapFrames_IHandler")]
+			public virtual unsafe global::Android.Gms.Vision.Faces.LargestFaceFocusingProcessor.Builder SetMaxGapFrames (int maxGapFrames)
+			{
+				if (id_setMaxGapFrames_I == IntPtr.Zero)
+					id_setMaxGapFrames_I = JNIEnv.GetMethodID (class_ref, "setMaxGapFrames", "(I)Lcom/google/android/gms/vision/face/LargestFaceFocusingProcessor$Builder;");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (maxGapFrames);
+
+					// Java returns the same builder, which maps back to this wrapper.
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Faces.LargestFaceFocusingProcessor.Builder> (JNIEnv.CallObjectMethod  (Handle, id_setMaxGapFrames_I, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Faces.LargestFaceFocusingProcessor.Builder> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMaxGapFrames", "(I)Lcom/google/android/gms/vision/face/LargestFaceFocusingProcessor$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
 		}
 	}
 }

@@ -186,6 +186,51 @@ namespace Android.Gms.Vision.Faces.Internal.Client {
 		protected FaceParcel (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.android.gms.vision.face.internal.client']/class[@name='FaceParcel']/constructor[@name='FaceParcel' and count(parameter)=12]"
+		[Register (".ctor", "(IIFFFFFF[Lcom/google/android/gms/vision/face/internal/client/LandmarkParcel;FFF)V", "")]
+		public unsafe FaceParcel (int versionCode, int id, float centerX, float centerY, float width, float height, float eulerY, float eulerZ, global::Android.Gms.Vision.Faces.Internal.Client.LandmarkParcel[] landmarks, float leftEyeOpenProbability, float rightEyeOpenProbability, float smilingProbability)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			// The landmarks go to Java as a new array of their Java objects, freed after the call.
+			IntPtr native_landmarks = JNIEnv.NewArray (landmarks);
+			try {
+				JValue* __args = stackalloc JValue [12];
+				__args [0] = new JValue (versionCode);
+				__args [1] = new JValue (id);
+				__args [2] = new JValue (centerX);
+				__args [3] = new JValue (centerY);
+				__args [4] = new JValue (width);
+				__args [5] = new JValue (height);
+				__args [6] = new JValue (eulerY);
+				__args [7] = new JValue (eulerZ);
+				__args [8] = new JValue (native_landmarks);
+				__args [9] = new JValue (leftEyeOpenProbability);
+				__args [10] = new JValue (rightEyeOpenProbability);
+				__args [11] = new JValue (smilingProbability);
+
+				// A .NET subclass gets an instance of the Java class generated for it.
+				if (GetType () != typeof (FaceParcel)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "(IIFFFFFF[Lcom/google/android/gms/vision/face/internal/client/LandmarkParcel;FFF)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(IIFFFFFF[Lcom/google/android/gms/vision/face/internal/client/LandmarkParcel;FFF)V", __args);
+					return;
+				}
+
+				if (id_ctor_IIFFFFFFarrayLcom_google_android_gms_vision_face_internal_client_LandmarkParcel_FFF == IntPtr.Zero)
+					id_ctor_IIFFFFFFarrayLcom_google_android_gms_vision_face_internal_client_LandmarkParcel_FFF = JNIEnv.GetMethodID (class_ref, "<init>", "(IIFFFFFF[Lcom/google/android/gms/vision/face/internal/client/LandmarkParcel;FFF)V");
+				SetHandle (
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_IIFFFFFFarrayLcom_google_android_gms_vision_face_internal_client_LandmarkParcel_FFF, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_IIFFFFFFarrayLcom_google_android_gms_vision_face_internal_client_LandmarkParcel_FFF, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_landmarks);
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision.face.internal.client']/class[@name='FaceParcel']/method[@name='describeContents' and count(parameter)=0]"
 		[Register ("describeContents", "()I", "GetDescribeContentsHandler")]
 		public virtual int DescribeContents ()
@@ -259,6 +304,26 @@ namespace Android.Gms.Vision.Faces.Internal.Client {
 		#pragma warning restore 0169
 
 		static IntPtr id_writeToParcel_Landroid_os_Parcel_I;
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision.face.internal.client']/class[@name='FaceParcel']/method[@name='writeToParcel' and count(parameter)=2 and parameter[1][@type='android.os.Parcel'] and parameter[2][@type='int']]"
+		[Register ("writeToParcel", "(Landroid/os/Parcel;I)V", "GetWriteToParcel_Landroid_os_Parcel_IHandler")]
+		public virtual unsafe void WriteToParcel (global::Android.OS.Parcel parcel, global::Android.OS.ParcelableWriteFlags flags)
+		{
+			if (id_writeToParcel_Landroid_os_Parcel_I == IntPtr.Zero)
+				id_writeToParcel_Landroid_os_Parcel_I = JNIEnv.GetMethodID (class_ref, "writeToParcel", "(Landroid/os/Parcel;I)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (parcel);
+				// The flags go to Java as their underlying int.
+				__args [1] = new JValue ((int) flags);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_writeToParcel_Landroid_os_Parcel_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeToParcel", "(Landroid/os/Parcel;I)V"), __args);
+			} finally {
+			}
+		}
 
 		static IntPtr id_ctor_IIFFFFFFarrayLcom_google_android_gms_vision_face_internal_client_LandmarkParcel_FFF;
 	}

@@ -124,6 +124,43 @@ namespace Android.Gms.Vision.Faces.Internal.Client {
 			}
 		}
 
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.android.gms.vision.face.internal.client']/class[@name='FaceSettingsParcel']/constructor[@name='FaceSettingsParcel' and count(parameter)=7]"
+		[Register (".ctor", "(IIIIZZF)V", "")]
+		public unsafe FaceSettingsParcel (int versionCode, int mode, int landmarkType, int classificationType, bool prominentFaceOnly, bool trackingEnabled, float minFaceSize)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				JValue* __args = stackalloc JValue [7];
+				__args [0] = new JValue (versionCode);
+				__args [1] = new JValue (mode);
+				__args [2] = new JValue (landmarkType);
+				__args [3] = new JValue (classificationType);
+				__args [4] = new JValue (prominentFaceOnly);
+				__args [5] = new JValue (trackingEnabled);
+				__args [6] = new JValue (minFaceSize);
+
+				// A .NET subclass gets an instance of the Java class generated for it.
+				if (GetType () != typeof (FaceSettingsParcel)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "(IIIIZZF)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(IIIIZZF)V", __args);
+					return;
+				}
+
+				if (id_ctor_IIIIZZF == IntPtr.Zero)
+					id_ctor_IIIIZZF = JNIEnv.GetMethodID (class_ref, "<init>", "(IIIIZZF)V");
+				SetHandle (
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_IIIIZZF, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_IIIIZZF, __args);
+			} finally {
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision.face.internal.client']/class[@name='FaceSettingsParcel']/method[@name='describeContents' and count(parameter)=0]"
 		[Register ("describeContents", "()I", "GetDescribeContentsHandler")]
 		public virtual int DescribeContents ()
@@ -188,6 +225,26 @@ namespace Android.Gms.Vision.Faces.Internal.Client {
 		#pragma warning restore 0169
 
 		static IntPtr id_writeToParcel_Landroid_os_Parcel_I;
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision.face.internal.client']/class[@name='FaceSettingsParcel']/method[@name='writeToParcel' and count(parameter)=2 and parameter[1][@type='android.os.Parcel'] and parameter[2][@type='int']]"
+		[Register ("writeToParcel", "(Landroid/os/Parcel;I)V", "GetWriteToParcel_Landroid_os_Parcel_IHandler")]
+		public virtual unsafe void WriteToParcel (global::Android.OS.Parcel parcel, global::Android.OS.ParcelableWriteFlags flags)
+		{
+			if (id_writeToParcel_Landroid_os_Parcel_I == IntPtr.Zero)
+				id_writeToParcel_Landroid_os_Parcel_I = JNIEnv.GetMethodID (class_ref, "writeToParcel", "(Landroid/os/Parcel;I)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (parcel);
+				// The flags go to Java as their underlying int.
+				__args [1] = new JValue ((int) flags);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_writeToParcel_Landroid_os_Parcel_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeToParcel", "(Landroid/os/Parcel;I)V"), __args);
+			} finally {
+			}
+		}
 
 		/// <summary>
 		/// Constructor ID for the no-argument constructor, set on the first exact-type

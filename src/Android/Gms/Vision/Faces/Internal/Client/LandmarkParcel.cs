@@ -123,6 +123,31 @@ namespace Android.Gms.Vision.Faces.Internal.Client {
 		internal LandmarkParcel (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.android.gms.vision.face.internal.client']/class[@name='LandmarkParcel']/constructor[@name='LandmarkParcel' and count(parameter)=4]"
+		[Register (".ctor", "(IFFI)V", "")]
+		public unsafe LandmarkParcel (int versionCode, float x, float y, int type)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (versionCode);
+				__args [1] = new JValue (x);
+				__args [2] = new JValue (y);
+				__args [3] = new JValue (type);
+
+				if (id_ctor_IFFI == IntPtr.Zero)
+					id_ctor_IFFI = JNIEnv.GetMethodID (class_ref, "<init>", "(IFFI)V");
+				SetHandle (
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_IFFI, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_IFFI, __args);
+			} finally {
+			}
+		}
+
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision.face.internal.client']/class[@name='LandmarkParcel']/method[@name='describeContents' and count(parameter)=0]"
 		[Register ("describeContents", "()I", "")]
 		public int DescribeContents ()
@@ -140,6 +165,23 @@ namespace Android.Gms.Vision.Faces.Internal.Client {
 
 		static IntPtr id_describeContents;
 		static IntPtr id_writeToParcel_Landroid_os_Parcel_I;
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision.face.internal.client']/class[@name='LandmarkParcel']/method[@name='writeToParcel' and count(parameter)=2 and parameter[1][@type='android.os.Parcel'] and parameter[2][@type='int']]"
+		[Register ("writeToParcel", "(Landroid/os/Parcel;I)V", "")]
+		public unsafe void WriteToParcel (global::Android.OS.Parcel parcel, global::Android.OS.ParcelableWriteFlags flags)
+		{
+			if (id_writeToParcel_Landroid_os_Parcel_I == IntPtr.Zero)
+				id_writeToParcel_Landroid_os_Parcel_I = JNIEnv.GetMethodID (class_ref, "writeToParcel", "(Landroid/os/Parcel;I)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (parcel);
+				// The flags go to Java as their underlying int.
+				__args [1] = new JValue ((int) flags);
+				// Sealed, so a plain virtual call, as in DescribeContents.
+				JNIEnv.CallVoidMethod  (Handle, id_writeToParcel_Landroid_os_Parcel_I, __args);
+			} finally {
+			}
+		}
 
 		static IntPtr id_ctor_IFFI;
 	}
