@@ -15,11 +15,11 @@ public class JavaSide {
     }
 
     public static class LastProcessor implements Detector.Processor<Object> {
-        public Detector.Detections<Object> last;
-        public boolean released;
+        public int items = -1;
+        public int released;
 
-        public void receiveDetections(Detector.Detections<Object> detections) { last = detections; }
+        public void receiveDetections(Detector.Detections<Object> detections) { items = detections.getDetectedItems().size(); }
 
-        public void release() { released = true; }
+        public void release() { released++; }
     }
 }
