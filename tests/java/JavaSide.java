@@ -1,6 +1,8 @@
 import android.util.SparseArray;
 import com.google.android.gms.vision.Detector;
+import com.google.android.gms.vision.FocusingProcessor;
 import com.google.android.gms.vision.Frame;
+import com.google.android.gms.vision.Tracker;
 
 /** A detector and a processor written in Java, for the invoker tests. */
 public class JavaSide {
@@ -21,5 +23,12 @@ public class JavaSide {
         public void receiveDetections(Detector.Detections<Object> detections) { items = detections.getDetectedItems().size(); }
 
         public void release() { released++; }
+    }
+
+    public static class FirstFocus extends FocusingProcessor<Object> {
+        public FirstFocus(Detector<Object> detector, Tracker<Object> tracker) { super(detector, tracker); }
+
+        @Override
+        public int selectFocus(Detector.Detections<Object> detections) { return detections.getDetectedItems().keyAt(0); }
     }
 }
