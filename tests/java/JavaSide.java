@@ -31,4 +31,15 @@ public class JavaSide {
         @Override
         public int selectFocus(Detector.Detections<Object> detections) { return detections.getDetectedItems().keyAt(0); }
     }
+
+    public static class Callbacks implements com.google.android.gms.vision.CameraSource.ShutterCallback, com.google.android.gms.vision.CameraSource.PictureCallback {
+        public int shutters;
+
+        public void onShutter() { shutters++; }
+
+        public void onPictureTaken(byte[] data) {
+            for (int i = 0; i < data.length; i++)
+                data[i] += shutters + 1;
+        }
+    }
 }

@@ -91,8 +91,9 @@ namespace Java.Lang {
 		{
 			if (handle == IntPtr.Zero)
 				return null;
+			// An invoker of another interface is no peer of this one: T gets a wrapper of its own.
 			Object peer = Peers.Find (handle);
-			if (peer != null) {
+			if (peer is T) {
 				if (transfer == JniHandleOwnership.TransferLocalRef)
 					JNIEnv.DeleteLocalRef (handle);
 				else if (transfer == JniHandleOwnership.TransferGlobalRef)

@@ -24,6 +24,16 @@ namespace Android.Gms.Vision {
 		// Wraps a frame made on the Java side, such as one the camera hands to a detector.
 		protected Frame (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
+		static IntPtr id_getMetadata;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Frame']/method[@name='getMetadata' and count(parameter)=0]"
+		[Register ("getMetadata", "()Lcom/google/android/gms/vision/Frame$Metadata;", "")]
+		public virtual global::Android.Gms.Vision.Frame.Metadata GetMetadata ()
+		{
+			if (id_getMetadata == IntPtr.Zero)
+				id_getMetadata = JNIEnv.GetMethodID (class_ref, "getMetadata", "()Lcom/google/android/gms/vision/Frame$Metadata;");
+			return global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Frame.Metadata> (JNIEnv.CallObjectMethod (Handle, id_getMetadata), JniHandleOwnership.TransferLocalRef);
+		}
+
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Frame.Metadata']"
 		[global::Android.Runtime.Register ("com/google/android/gms/vision/Frame$Metadata", DoNotGenerateAcw=true)]
 		public partial class Metadata : global::Java.Lang.Object {
