@@ -114,7 +114,7 @@ namespace Android.Runtime {
 			}
 
 			string name = "mono/managed/" + Regex.Replace (type.FullName, "[^A-Za-z0-9_]", "_") + "_" + (++count);
-			byte [] file = ClassFile (name, JavaName (bound), interfaces, natives.Select (n => (n.name, n.signature)).ToList ());
+			byte [] file = ClassFile (name, Java.Lang.Object.JavaName (bound), interfaces, natives.Select (n => (n.name, n.signature)).ToList ());
 
 			IntPtr e = JniRuntime.Env;
 			IntPtr loader_class = JNIEnv.FindClass ("java/lang/ClassLoader");
@@ -147,8 +147,6 @@ namespace Android.Runtime {
 			}
 			return kls;
 		}
-
-		static string JavaName (Type bound) => Java.Lang.Object.JavaName (bound);
 
 		/// <summary>
 		/// A class file (version 52) with no fields and no code: the class, its superclass and

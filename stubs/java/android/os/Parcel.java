@@ -51,8 +51,6 @@ public final class Parcel {
 
     public float readFloat() { need(4); return data.getFloat(); }
 
-    public int dataPosition() { return data.position(); }
-
     public void setDataPosition(int pos) { data.position(pos); }
 
     public void recycle() { data = ByteBuffer.allocate(64).order(ByteOrder.nativeOrder()); size = 0; }

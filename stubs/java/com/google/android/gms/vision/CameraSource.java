@@ -128,32 +128,22 @@ public class CameraSource {
         private final CameraSource source;
 
         public Builder(Context context, Detector<?> detector) {
-            if (context == null)
-                throw new IllegalArgumentException("No context supplied.");
-            if (detector == null)
-                throw new IllegalArgumentException("No detector supplied.");
             source = new CameraSource(detector);
         }
 
         public Builder setAutoFocusEnabled(boolean autoFocusEnabled) { return this; }
 
         public Builder setFacing(int facing) {
-            if (facing != CAMERA_FACING_BACK && facing != CAMERA_FACING_FRONT)
-                throw new IllegalArgumentException("Invalid camera: " + facing);
             source.facing = facing;
             return this;
         }
 
         public Builder setRequestedFps(float fps) {
-            if (fps <= 0)
-                throw new IllegalArgumentException("Invalid fps: " + fps);
             source.fps = fps;
             return this;
         }
 
         public Builder setRequestedPreviewSize(int width, int height) {
-            if (width <= 0 || height <= 0)
-                throw new IllegalArgumentException("Invalid preview size: " + width + "x" + height);
             source.width = width;
             source.height = height;
             return this;
